@@ -22,7 +22,7 @@ namespace Eco.Mods.TechTree
             /// </summary>
             private static Dictionary<UserStatType, float> flatStats = new Dictionary<UserStatType, float>()
             {
-                [UserStatType.Speed] = 1,
+                [UserStatType.MovementSpeed] = 1,
             };
             public override LocString DisplayName { get { return Localizer.DoStr("Scuba tanks"); } }
             public override LocString DisplayDescription { get { return Localizer.DoStr("To never run out of air...(more speed)"); } }

@@ -23,8 +23,8 @@ namespace Eco.Mods.TechTree
             /// </summary>
             private static Dictionary<UserStatType, float> flatStats = new Dictionary<UserStatType, float>()
             {
-                [UserStatType.Speed] = 1,
-                [UserStatType.CaloriesBurnRate] = -0.1f,
+                [UserStatType.MovementSpeed] = 1,
+                [UserStatType.CalorieRate] = -0.1f,
             };
             public override LocString DisplayName { get { return Localizer.DoStr("Dragon cloak"); } }
         public override LocString DisplayDescription { get { return Localizer.DoStr("Stay on fire !(more speed and fewer calories consumed)"); } }

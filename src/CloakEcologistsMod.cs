@@ -22,7 +22,7 @@ namespace Eco.Mods.TechTree
             /// </summary>
             private static Dictionary<UserStatType, float> flatStats = new Dictionary<UserStatType, float>()
             {
-                [UserStatType.Speed] = 1,
+                [UserStatType.MovementSpeed] = 1,
             };
             public override LocString DisplayName { get { return Localizer.DoStr("Eco cloak"); } }
         public override LocString DisplayDescription { get { return Localizer.DoStr("Ecology, innovation and destruction (more speed)"); } }

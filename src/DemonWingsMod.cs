@@ -24,8 +24,8 @@ namespace Eco.Mods.TechTree
             /// </summary>
             private static Dictionary<UserStatType, float> flatStats = new Dictionary<UserStatType, float>()
             {
-                [UserStatType.CarryCapacity] = 15000,
-                [UserStatType.Speed] = 1,
+                [UserStatType.MaxCarryWeight] = 15000,
+                [UserStatType.MovementSpeed] = 1,
             };
 
             public override LocString DisplayName { get { return Localizer.DoStr("Demon Wings"); } }

@@ -62,8 +62,8 @@ namespace Eco.Mods.TechTree
         /// </summary>
         private static Dictionary<UserStatType, float> flatStats = new Dictionary<UserStatType, float>() 
             { 
-                { UserStatType.Speed, 1 },
-                { UserStatType.CalorieBurnRate, -0.1f },            
+                { UserStatType.MovementSpeed, 1 },
+                { UserStatType.CalorieRate, -0.1f },            
             };
     }
 }

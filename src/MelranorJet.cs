@@ -61,9 +61,9 @@ namespace Eco.Mods.TechTree
         /// </summary>
         private static Dictionary<UserStatType, float> flatStats = new Dictionary<UserStatType, float>() 
             { 
-                { UserStatType.Load, 15000 },
-                { UserStatType.Speed, 1 },
-                { UserStatType.CalorieBurnRate, -0.1f },            
+                { UserStatType.MaxCarryWeight, 15000 },
+                { UserStatType.MovementSpeed, 1 },
+                { UserStatType.CalorieRate, -0.1f },            
             };
     }
 }

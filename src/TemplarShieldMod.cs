@@ -24,8 +24,8 @@ namespace Eco.Mods.TechTree
             /// </summary>
             private static Dictionary<UserStatType, float> flatStats = new Dictionary<UserStatType, float>()
             {
-                [UserStatType.CaloriesBurnRate] = -0.1f,
-                [UserStatType.CarryCapacity] = 15000,
+                [UserStatType.CalorieRate] = -0.1f,
+                [UserStatType.MaxCarryWeight] = 15000,
             };
             public override LocString DisplayName { get { return Localizer.DoStr("Templar Shield"); } }
             public override LocString DisplayDescription { get { return Localizer.DoStr("It's a SAO reference ? (more weight to carry and fewer calories consumed)"); } }

@@ -23,8 +23,8 @@ namespace Eco.Mods.TechTree
             /// </summary>
             private static Dictionary<UserStatType, float> flatStats = new Dictionary<UserStatType, float>()
             {
-                [UserStatType.CarryCapacity] = 15000,
-                [UserStatType.CaloriesBurnRate] = -0.1f,
+                [UserStatType.MaxCarryWeight] = 15000,
+                [UserStatType.CalorieRate] = -0.1f,
             };
             public override LocString DisplayName { get { return Localizer.DoStr("Viking Shield"); } }
             public override LocString DisplayDescription { get { return Localizer.DoStr("An Elite Warrior of the Viking Age... (more weight to carry and fewer calories consumed)"); } }

@@ -1,0 +1,23 @@
+// Stands in for the game server: one marker type for each namespace that the mod names only in a using directive.
+namespace Eco.Core.Items { internal class CoreItemsMarker { } }
+namespace Eco.Core.Serialization { internal class CoreSerializationMarker { } }
+namespace Eco.Core.Utils { internal class CoreUtilsMarker { } }
+namespace Eco.Gameplay.Blocks { internal class BlocksMarker { } }
+namespace Eco.Gameplay.Components.Auth { internal class AuthMarker { } }
+namespace Eco.Gameplay.Economy { internal class EconomyMarker { } }
+namespace Eco.Gameplay.Housing { internal class HousingMarker { } }
+namespace Eco.Gameplay.Minimap { internal class MinimapMarker { } }
+namespace Eco.Gameplay.Modules { internal class ModulesMarker { } }
+namespace Eco.Gameplay.Objects { internal class ObjectsMarker { } }
+namespace Eco.Gameplay.Pipes.Gases { internal class GasesMarker { } }
+namespace Eco.Gameplay.Pipes.LiquidComponents { internal class LiquidComponentsMarker { } }
+namespace Eco.Gameplay.Property { internal class PropertyMarker { } }
+namespace Eco.Gameplay.Systems.Tooltip { internal class TooltipMarker { } }
+namespace Eco.Gameplay.Thresholds { internal class ThresholdsMarker { } }
+namespace Eco.Shared.Items { internal class SharedItemsMarker { } }
+namespace Eco.Shared.Logging { internal class LoggingMarker { } }
+namespace Eco.Shared.Math { internal class MathMarker { } }
+namespace Eco.Shared.Utils { internal class SharedUtilsMarker { } }
+namespace Eco.Shared.View { internal class ViewMarker { } }
+namespace Eco.Simulation.Types { internal class SimulationTypesMarker { } }
+namespace Eco.World.Blocks { internal class WorldBlocksMarker { } }
