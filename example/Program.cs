@@ -72,17 +72,19 @@ namespace Example
             }
             Console.WriteLine($"{name}:");
             // The admin's part: the crafter is given what the recipe asks of it.
+            var taken = new List<string>();
             foreach (var ingredient in recipe.Ingredients)
             {
-                user.Add(ingredient.ItemType, ingredient.Count(user));
+                var count = ingredient.Count(user);
+                user.Add(ingredient.ItemType, count);
+                taken.Add($"{count} {ingredient.Item.DisplayName}");
             }
-            var taken = string.Join(", ", recipe.Ingredients.Select(i => $"{i.Count(user)} {i.Item.DisplayName}"));
             if (!recipe.TryCraft(user, out var minutes, out var reason))
             {
                 Console.WriteLine($"  refused: {reason}");
                 return;
             }
-            Console.WriteLine($"  took {taken}, in {minutes:0.###} minutes");
+            Console.WriteLine($"  took {string.Join(", ", taken)}, in {minutes:0.###} minutes");
             foreach (var product in recipe.Products.Select(p => p.Item))
             {
                 Console.WriteLine($"  made {product.DisplayName}: {product.DisplayDescription} (weight {product.Weight})");

@@ -95,7 +95,7 @@ namespace Eco.Gameplay.Items
         /// </summary>
         public int RepairCost(User user)
         {
-            return (int)Math.Ceiling(Math.Round(FullRepairAmount * SkilledRepairCost.GetValue(user) * (MaxDurability - Durability) / MaxDurability, 4));
+            return CraftingElement.RoundUp(FullRepairAmount * SkilledRepairCost.GetValue(user) * (MaxDurability - Durability) / MaxDurability);
         }
 
         /// <summary>

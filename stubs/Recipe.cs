@@ -21,12 +21,17 @@ namespace Eco.Gameplay.Items
         public IDynamicValue Quantity { get; }
         public Item Item => Item.Get(ItemType);
 
-        /// <summary>
-        /// The count for the user, rounded up; rounding to 4 places first keeps a float error such as 6.0000005 from adding one.
-        /// </summary>
         public int Count(User user)
         {
-            return (int)Math.Ceiling(Math.Round(Quantity.GetValue(user), 4));
+            return RoundUp(Quantity.GetValue(user));
+        }
+
+        /// <summary>
+        /// Rounds a count up; rounding to 4 places first keeps a float error such as 6.0000005 from adding one.
+        /// </summary>
+        internal static int RoundUp(double value)
+        {
+            return (int)Math.Ceiling(Math.Round(value, 4));
         }
     }
 
@@ -90,16 +95,17 @@ namespace Eco.Gameplay.Items
             }
             foreach (var product in Products)
             {
+                var count = product.Count(user);
                 if (product.Item is ToolItem)
                 {
-                    for (var i = 0; i < product.Count(user); i++)
+                    for (var i = 0; i < count; i++)
                     {
                         user.Tools.Add((ToolItem)Activator.CreateInstance(product.ItemType));
                     }
                 }
                 else
                 {
-                    user.Add(product.ItemType, product.Count(user));
+                    user.Add(product.ItemType, count);
                 }
             }
             minutes = CraftMinutes.GetValue(user);
