@@ -46,7 +46,7 @@ namespace Eco.Gameplay.DynamicValues
         public float GetValue(User user)
         {
             var value = baseValue * strategy(user.SkillLevel(skill));
-            foreach (var talent in user.Talents.Where(t => talents.Contains(t.GetType())))
+            foreach (var talent in user.Talents.Where(t => talents.Contains(t.GetType())).DistinctBy(t => t.GetType()))
             {
                 value *= talent.Factor;
             }

@@ -49,6 +49,10 @@ namespace Tests
             Assert.Equal(1, talented.Count(typeof(MelranorGuitarItem)));
             Assert.Equal(8, plainMinutes, 3);
             Assert.Equal(5.12, minutes, 3);
+
+            // A talent named twice is still one talent.
+            var twice = Crafter(2, new TailoringFocusedSpeedTalent(), new TailoringFocusedSpeedTalent());
+            Assert.Equal(6.4, recipe.CraftMinutes.GetValue(twice), 3);
         }
 
         [Fact]
