@@ -33,72 +33,76 @@ using Eco.Simulation.Types;
 
 [Serialized]
 [Weight(100)]
-public partial class MelranorChefHatBlondItem : ClothingItem
+public partial class MelranorStrawBlondItem : ClothingItem
 {
-    public override LocString DisplayName => Localizer.DoStr("Chef Hat (Blond)");
-    public override LocString DisplayDescription => Localizer.DoStr("5 stars for your food !");
+    public override LocString DisplayName => Localizer.DoStr("Straw Hat (Blond)");
+    public override LocString DisplayDescription => Localizer.DoStr("More output, less sunshine...");
     public override string Slot => "Head";
     /// <summary>
-    /// The same Starter flag is set on both colour variants.
+    /// All the hats keep Starter set to true.
     /// </summary>
     public override bool  Starter => true;
 }
 
 [RequiresSkill(typeof(TailoringSkill), 2)]
-public partial  class MelranorChefHatBlondRecipe : Recipe
+public partial  class MelranorStrawBlondRecipe : Recipe
 {
-    public MelranorChefHatBlondRecipe()
+    public MelranorStrawBlondRecipe()
     {
         this.Products = new CraftingElement[]
         {
-            new CraftingElement<MelranorChefHatBlondItem>(1f)
+            new CraftingElement<MelranorStrawBlondItem>(1f)
         };
 
-        // The recipe takes 30 cloth, scaled down by tailoring level and the Lavish Resources
-        // talent.
+        // The base is 5 cloth plus 35 plant fibers. Both scale with tailoring level and the Lavish
+        // Resources talent.
         Ingredients = new CraftingElement[]
         {
-          new CraftingElement<ClothItem>(typeof(TailoringSkill), 30f, TailoringSkill.MultiplicativeStrategy, typeof(TailoringLavishResourcesTalent)),
+            new CraftingElement<ClothItem>(typeof(TailoringSkill), 5f, TailoringSkill.MultiplicativeStrategy, typeof(TailoringLavishResourcesTalent)),
+            new CraftingElement<PlantFibersItem>(typeof(TailoringSkill), 35f, TailoringSkill.MultiplicativeStrategy, typeof(TailoringLavishResourcesTalent)),
+        
         };
-	    // The base time is 3 minutes, the shortest of the hats here along with the cowboy hat.
-	    this.CraftMinutes = CreateCraftTimeValue(typeof(MelranorChefHatBlondRecipe), Item.Get<MelranorChefHatBlondItem>().UILink(), 3f, typeof(TailoringSkill), typeof(TailoringFocusedSpeedTalent), typeof(TailoringParallelSpeedTalent));    
-	    this.Initialize(Localizer.DoStr("Chef Hat (Blond)"), typeof(MelranorChefHatBlondRecipe));        
+	    // At 10 minutes base, the straw hat takes longer than the chef and cowboy hats, which are
+	    // 3 minutes.
+	    this.CraftMinutes = CreateCraftTimeValue(typeof(MelranorStrawBlondRecipe), Item.Get<MelranorStrawBlondItem>().UILink(), 10f, typeof(TailoringSkill), typeof(TailoringFocusedSpeedTalent), typeof(TailoringParallelSpeedTalent));    
+	    this.Initialize(Localizer.DoStr("Straw Hat (Blond)"), typeof(MelranorStrawBlondRecipe));        
         CraftingComponent.AddRecipe(typeof(TailoringTableObject),this);
     }
 }
 
 [Serialized]
 [Weight(100)]
-public partial class MelranorChefHatBrownItem : ClothingItem
+public partial class MelranorStrawBrownItem : ClothingItem
 {
-    public override LocString DisplayName => Localizer.DoStr("Chef Hat (Brown)");
-    public override LocString DisplayDescription => Localizer.DoStr("5 stars for your food !");
+    public override LocString DisplayName => Localizer.DoStr("Straw Hat (Brown)");
+    public override LocString DisplayDescription => Localizer.DoStr("More output, less sunshine...");
     public override string Slot => "Head";
     public override bool  Starter => true;
 }
 
 [RequiresSkill(typeof(TailoringSkill), 2)]
-public partial  class MelranorChefHatBrownRecipe : Recipe
+public partial  class MelranorStrawBrownRecipe : Recipe
 {
-    /// <summary>
-    /// This mirrors the Blond recipe and differs only in its product and name. Keep the two in
-    /// step.
-    /// </summary>
-    public MelranorChefHatBrownRecipe()
+    public MelranorStrawBrownRecipe()
     {
         this.Products = new CraftingElement[]
         {
-            new CraftingElement<MelranorChefHatBrownItem>(1f)
+            new CraftingElement<MelranorStrawBrownItem>(1f)
         };
 
+        // These are the same inputs as the Blond straw hat. Keep the two lists identical so the
+        // variants cost the same.
         Ingredients = new CraftingElement[]
         {
-           new CraftingElement<ClothItem>(typeof(TailoringSkill), 30f, TailoringSkill.MultiplicativeStrategy, typeof(TailoringLavishResourcesTalent)),
+            new CraftingElement<ClothItem>(typeof(TailoringSkill), 5f, TailoringSkill.MultiplicativeStrategy, typeof(TailoringLavishResourcesTalent)),
+            new CraftingElement<PlantFibersItem>(typeof(TailoringSkill), 35f, TailoringSkill.MultiplicativeStrategy, typeof(TailoringLavishResourcesTalent)),
+        
         };
-	    // Both typeof arguments refer to the Brown classes. If they were mixed with the Blond
-	    // ones, the time value would be keyed to the wrong recipe.
-	    this.CraftMinutes = CreateCraftTimeValue(typeof(MelranorChefHatBrownRecipe), Item.Get<MelranorChefHatBrownItem>().UILink(), 3f, typeof(TailoringSkill), typeof(TailoringFocusedSpeedTalent), typeof(TailoringParallelSpeedTalent));    
-	    this.Initialize(Localizer.DoStr("Chef Hat (Brown)"), typeof(MelranorChefHatBrownRecipe));        
+	    // Both typeof arguments must name the Brown classes so that this time value belongs to
+	    // this recipe only.
+	    this.CraftMinutes = CreateCraftTimeValue(typeof(MelranorStrawBrownRecipe), Item.Get<MelranorStrawBrownItem>().UILink(), 10f, typeof(TailoringSkill), typeof(TailoringFocusedSpeedTalent), typeof(TailoringParallelSpeedTalent));    
+	    this.Initialize(Localizer.DoStr("Straw Hat (Brown)"), typeof(MelranorStrawBrownRecipe));        
+        // The recipe only appears at the tailoring table once it is registered here.
         CraftingComponent.AddRecipe(typeof(TailoringTableObject),this);
     }
 }
